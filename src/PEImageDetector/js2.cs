@@ -27,8 +27,8 @@ namespace JScriptNETProgram
     {
         public static void Main()
         {
-            Byte[] inputUnshuffled = System.IO.File.ReadAllBytes("program.js");
-            Console.WriteLine(inputUnshuffled.Length);
+            Byte[] programBytes = System.IO.File.ReadAllBytes("program.js");
+            Console.WriteLine(programBytes.Length);
             Console.WriteLine("Test...");
         }
         public Program()
